@@ -99,16 +99,12 @@ namespace BigInteger2
 
         public static BunSuu operator *(BunSuu a, BunSuu b)
         {
-            BigInteger s = a.BunShi * b.BunShi;
-            BigInteger p = a.BunBo * b.BunBo;
-            return new BunSuu(s, p);
+            return new BunSuu(a.BunShi * b.BunShi, a.BunBo * b.BunBo);
         }
 
         public static BunSuu operator /(BunSuu a, BunSuu b)
         {
-            BigInteger s = a.BunShi * b.BunBo;
-            BigInteger p = a.BunBo * b.BunShi;
-            return new BunSuu(s, p);
+            return new BunSuu(a.BunShi * b.BunBo, a.BunBo * b.BunShi);
         }
 
     }

@@ -43,7 +43,7 @@ namespace BigInteger2
             if (s.Length == 1)
             {
                 this._bunShi = BigInteger.Parse(s[0]);
-                this._bunBo = new BigInteger(1);
+                this._bunBo = 1;
             }
             else if (s.Length == 2)
             {
